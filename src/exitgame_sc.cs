@@ -15,9 +15,10 @@ public class exitgame_sc : MonoBehaviour
 
     public void ExitGame() 
     {
-		// Show is not awaited; Quit follows immediately.
+		// Quits once the ad has closed, or at once when none is ready.
 		if (Advertisement.isReady())
-		    Advertisement.Show();
-		Application.Quit();
+		    Advertisement.Show(null, new ShowOptions { resultCallback = result => Application.Quit() });
+		else
+		    Application.Quit();
 	}
 }

@@ -15,9 +15,18 @@ namespace UnityEngine.Advertisements
 			return ready;
 		}
 
-		public static void Show ()
+		public static void Show (string placementId = null, ShowOptions showOptions = null)
 		{
 			System.Console.WriteLine ("(an ad shows here)");
+			if (showOptions != null)
+				showOptions.resultCallback (ShowResult.Finished);
 		}
 	}
+
+	public class ShowOptions
+	{
+		public System.Action<ShowResult> resultCallback;
+	}
+
+	public enum ShowResult { Finished }
 }
