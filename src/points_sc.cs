@@ -15,7 +15,6 @@ public class points_sc : MonoBehaviour
 	{
         // Score is banked points from earlier levels plus the truck's x in this level, e.g. 350 +
         // 120.4 shows 470.
-        float score = carcontrol_sc.pnts + pos.position.x;
-		tx_pnts.text="pnts:" + score.ToString("F0");
+		tx_pnts.text="pnts:" + (carcontrol_sc.pnts + pos.position.x).ToString("F0");
 	}
 }
