@@ -74,7 +74,7 @@ namespace UnityEngine
 
 	public struct Quaternion
 	{
-		public float x, y, z, w;
+		public float z, w;
 	}
 
 	public class Transform : Component
