@@ -131,6 +131,11 @@ namespace UnityEngine
 		public static float time;
 	}
 
+	public static class SleepTimeout
+	{
+		public const int NeverSleep = -1;
+	}
+
 	public static class Screen
 	{
 		public static int sleepTimeout { get; set; }
